@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using Sage.CRE300.AccountingCore.Entities;
+
+namespace Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces
+{
+    /// <summary>
+    /// Creates, links and removes receivables electronic payments and their deposit items.
+    /// </summary>
+    public interface IREPService
+    {
+        /// <summary>
+        /// Records a payment from a processor response; an overload also takes the deposit item.
+        /// </summary>
+        bool CreatePayment(IPaymentResponseReturned spsResponse, Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
+        bool CreatePayment(IPaymentResponseReturned spsResponse, Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity, ARDepositItem arDepositItem);
+        bool UpdatePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
+        bool CreatePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
+        void InitializeNewPayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment rep);
+        /// <summary>
+        /// Take limits how many records come back after the key.
+        /// </summary>
+        IEnumerable<Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment> GetAllUnlinkedGTKey(string key, int take);
+        /// <summary>
+        /// Link and Unlink pair a payment with a deposit item by key.
+        /// </summary>
+        void LinkDepositItemAndPayment(string electronicPaymentID, ARDepositItemKey arDepositItem);
+        void UnlinkDepositItem(ARDepositItemKey arDepositItem);
+        bool RemovePayment(string key);
+        bool RemovePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment rep);
+        Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment GetPayment(string key);
+        List<ARDepositItem> GetARDepositItemsForDeposit(ARDepositKey primaryKey);
+    }
+}
