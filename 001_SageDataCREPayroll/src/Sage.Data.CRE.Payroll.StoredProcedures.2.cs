@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
-using System.Data.CRE.SemanticTypes.DataStructures;
 using Sage.Data.CRE.Payroll;
 
 
@@ -13,7 +10,7 @@ namespace Sage.Data.CRE.Payroll
 	/// <summary>
 	/// Payroll stored procedure maintenance class
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		#region spGetTaxByTaxID
 		/// <summary>

@@ -5,7 +5,7 @@ namespace Sage.Data.CRE.Payroll
     /// Each method here wraps one table scan through IDataBridge and returns its rows as the only
     /// table of a new DataSet. The rows affected are reported through an out parameter.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         /// <summary>
         /// The column, alias and query attributes describe the same column set as the list built in

@@ -11,7 +11,7 @@ namespace Sage.Data.CRE.Payroll
     /// equivalent stored procedure, and the method body carries it out through the bridge. The
     /// column lists in the attributes and in the bodies must stay in step.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         /// <summary>
         /// The column list here mirrors the one built in the method body. Keep the two identical

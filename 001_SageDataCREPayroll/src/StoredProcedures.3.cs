@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using Sage.Data.CRE;
-using Sage.Data.SQLAL;
 using System.Collections.Specialized;
 
 namespace Sage.Data.CRE.Payroll
