@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Sage.Data.CRE.Schema;
 using Sage.Data.CRE.Transactional;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AccountingCore.Entities;

@@ -4,8 +4,6 @@ using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AccountingCore;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
-using Sage.CRE300.AccountingCore.Domain;
-using Sage.CRE300.AccountingCore.Resources;
 
 namespace Sage.CRE300.AcctgInfrastructure.Services
 {

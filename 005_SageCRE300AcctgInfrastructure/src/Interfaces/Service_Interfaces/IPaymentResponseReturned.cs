@@ -1,5 +1,4 @@
 using Sage.CRE300.AccountingCore;
-using Sage.CRE300.AccountingCore.Resources;
 
 namespace Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces
 {
