@@ -2,6 +2,8 @@
 //   example <dataFolder> <procedure> [arguments...]
 // finds the procedure on StoredProcedures by name, converts each argument to its parameter's
 // type, hands in a bridge over the data folder and prints the returned rows and recordsaffected.
+//   example customers <dataFolder> <customer>
+// lists the receivables customers and bank accounts and prefills a payment for the customer.
 using System;
 using System.Data;
 using System.Globalization;
@@ -18,9 +20,12 @@ namespace Example
         {
             try
             {
+                if (args.Length == 3 && args[0] == "customers")
+                    return Receivables.Run(args[1], args[2]);
                 if (args.Length >= 2)
                     return RunProcedure(args[0], args[1], args.Skip(2).ToArray());
                 Console.Error.WriteLine("usage: example <dataFolder> <procedure> [arguments...]");
+                Console.Error.WriteLine("       example customers <dataFolder> <customer>");
                 return 1;
             }
             catch (TargetInvocationException e)
