@@ -4,6 +4,8 @@
 // type, hands in a bridge over the data folder and prints the returned rows and recordsaffected.
 //   example customers <dataFolder> <customer>
 // lists the receivables customers and bank accounts and prefills a payment for the customer.
+//   example aca <dataFolder> <payrollYear>
+// prints each employee of the payroll year with the ACA hours allocated per month and the dependents.
 using System;
 using System.Data;
 using System.Globalization;
@@ -22,10 +24,13 @@ namespace Example
             {
                 if (args.Length == 3 && args[0] == "customers")
                     return Receivables.Run(args[1], args[2]);
+                if (args.Length == 3 && args[0] == "aca")
+                    return PayrollAca.Run(args[1], int.Parse(args[2], CultureInfo.InvariantCulture));
                 if (args.Length >= 2)
                     return RunProcedure(args[0], args[1], args.Skip(2).ToArray());
                 Console.Error.WriteLine("usage: example <dataFolder> <procedure> [arguments...]");
                 Console.Error.WriteLine("       example customers <dataFolder> <customer>");
+                Console.Error.WriteLine("       example aca <dataFolder> <payrollYear>");
                 return 1;
             }
             catch (TargetInvocationException e)

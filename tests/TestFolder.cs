@@ -21,7 +21,8 @@ namespace Tests
         public string Path { get; }
 
         /// <summary>
-        /// Writes a table; columns are "NAME" (text) or "NAME:Type", rows give the values in order.
+        /// Writes a table; columns are "NAME" (text), "NAME:Type" or "NAME:Type:Width", rows give the
+        /// values in order.
         /// </summary>
         public DataTable Table(string name, string columns, params object[][] rows)
         {
@@ -29,7 +30,9 @@ namespace Tests
             foreach (string column in columns.Split(','))
             {
                 string[] parts = column.Trim().Split(':');
-                table.Columns.Add(parts[0], parts.Length > 1 ? Type.GetType("System." + parts[1]) : typeof(string));
+                DataColumn added = table.Columns.Add(parts[0], parts.Length > 1 ? Type.GetType("System." + parts[1]) : typeof(string));
+                if (parts.Length > 2)
+                    added.MaxLength = int.Parse(parts[2]);
             }
             foreach (object[] row in rows)
                 table.Rows.Add(row.Select(v => v ?? DBNull.Value).ToArray());

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Sage.Data.CRE.Provider;
+using Sage.CRE300.AccountingCore.Interfaces;
+using Sage.CRE300.AccountingCore.Entities;
+using Sage.CRE300.AcctgInfrastructure.DataMappers;
+
+namespace Sage.CRE300.AcctgInfrastructure.Repositories
+{
+    /// <summary>
+    /// The payroll employees, read and written in the employee table of the data folder the
+    /// session is opened on.
+    /// </summary>
+    public class PREmployeeRepository : RepositoryBase<PREmployee, string>, IPREmployeeRepository
+    {
+        private const string _qualifiedName = "Sage.CRE300.AcctgInfrastructure.Repositories.PREmployeeRepository";
+        private const string _tableName = "PRM_MASTER_EMPLOYEE";
+        private readonly PREmployeeDataMapper _mapper = new PREmployeeDataMapper();
+        private DataFolder _dataFolder;
+
+        public void OpenSession(string dataFolder, int fileNum)
+        {
+            _dataFolder = new DataFolder(dataFolder);
+        }
+
+        public override void Add(PREmployee entity)
+        {
+            _dataFolder.Insert(_tableName, _mapper, entity);
+        }
+
+        public override PREmployee Get(string key)
+        {
+            return ReadAll().FirstOrDefault(e => e.Employee == key);
+        }
+
+        public override void Remove(string key)
+        {
+            _dataFolder.Delete(_tableName, _mapper, new PREmployee { PrimaryKey = key });
+        }
+
+        public override void Update(PREmployee entity)
+        {
+            _dataFolder.Update(_tableName, _mapper, entity);
+        }
+
+        /// <summary>
+        /// Has no body, so an employee it is given stays unchanged.
+        /// </summary>
+        public override void Initialize(PREmployee entity)
+        {
+        }
+
+        public override string QualifiedName
+        {
+            get { return _qualifiedName; }
+        }
+
+        /// <summary>
+        /// The employees of the year: those hired after it are left out, and so are those
+        /// terminated before it unless includeTerminated is set.
+        /// </summary>
+        public IEnumerable<PREmployee> GetEmployees(PRMasterSettings defaultSettings, int selectedYear, bool includeTerminated)
+        {
+            return WithDefaults(defaultSettings, ReadAll().Where(e => !(e.HireDate?.Year > selectedYear)
+                && (includeTerminated || !(e.TerminationDate?.Year < selectedYear))));
+        }
+
+        public IEnumerable<PREmployee> GetEmployee(PRMasterSettings defaultSettings, string employeeID)
+        {
+            return WithDefaults(defaultSettings, ReadAll().Where(e => e.Employee == employeeID));
+        }
+
+        /// <summary>
+        /// The company's coverage codes, after the empty choice that means the company default.
+        /// </summary>
+        public List<string> GetEmployeeACACoverageCodes()
+        {
+            return new[] { string.Empty }.Concat(PRMasterSettingsRepository.ACACoverageCodes).ToList();
+        }
+
+        /// <summary>
+        /// The company's safe harbor codes, after the empty choice that means the company default.
+        /// </summary>
+        public List<string> GetEmployeeACASafeHarborCodes()
+        {
+            return new[] { string.Empty }.Concat(PRMasterSettingsRepository.ACASafeHarborCodes).ToList();
+        }
+
+        private List<PREmployee> ReadAll()
+        {
+            var employees = _dataFolder.Read<PREmployee>(_tableName, _mapper);
+            employees.ForEach(e => e.RepositoryQualifiedName = _qualifiedName);
+            return employees;
+        }
+
+        /// <summary>
+        /// An empty ACA field takes the company default. It is filled as loaded data, so the
+        /// employee is not marked edited.
+        /// </summary>
+        private static List<PREmployee> WithDefaults(PRMasterSettings defaultSettings, IEnumerable<PREmployee> employees)
+        {
+            var list = employees.ToList();
+            foreach (var employee in list)
+            {
+                employee.BeginLoadData();
+                if (string.IsNullOrEmpty(employee.ACACoverageCode))
+                    employee.ACACoverageCode = defaultSettings.ACACoverageCode;
+                if (string.IsNullOrEmpty(employee.ACASafeHarborCode))
+                    employee.ACASafeHarborCode = defaultSettings.ACASafeHarborCode;
+                if (string.IsNullOrEmpty(employee.ACAStatus))
+                    employee.ACAStatus = defaultSettings.ACAStatus;
+                employee.EndLoadData();
+            }
+            return list;
+        }
+    }
+}
