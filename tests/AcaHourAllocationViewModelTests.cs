@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Sage.CRE300.Accounting;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.AcctgInfrastructure.Services;
@@ -23,13 +24,13 @@ namespace Tests
         }
 
         [Fact]
-        public void LoadsTheYearsOfferedAndTheEmployeesOfTheYear()
+        public async Task LoadsTheYearsOfferedAndTheEmployeesOfTheYear()
         {
             using (TestFolder folder = PayrollACATests.PayrollFolder())
             {
                 AffordableCareActHourAllocationsViewModel list = ListViewModel(folder);
 
-                list.LoadDataCommandAsync.ExecuteAsync(list.CurrentPayrollYear, null).Wait();
+                await list.LoadDataCommandAsync.ExecuteAsync(list.CurrentPayrollYear, null);
                 Assert.Equal(new[] { 2026, 2025 }, list.YearList);
                 Assert.Equal(0, list.SelectedYearListIndex);
                 Assert.Equal(new[] { "E1", "E4" }, list.EmployeeHourAllocations.Select(e => e.Employee));
@@ -44,22 +45,22 @@ namespace Tests
                 Assert.Equal(new[] { "E1", "E3", "E4" }, list.EmployeeHourAllocations.Select(e => e.Employee));
                 Assert.Equal(168, list.EmployeeHourAllocations[0].Hours[11]);
 
-                list.LoadDataCommandAsync.ExecuteAsync(2026, "E4").Wait();
+                await list.LoadDataCommandAsync.ExecuteAsync(2026, "E4");
                 Assert.Equal("Gone, Lately", list.EmployeeHourAllocations.Single().Name);
-                list.LoadDataCommandAsync.ExecuteAsync(2026, "E3").Wait();
+                await list.LoadDataCommandAsync.ExecuteAsync(2026, "E3");
                 Assert.Empty(list.EmployeeHourAllocations);
-                list.LoadDataCommandAsync.ExecuteAsync(2019, null).Wait();
+                await list.LoadDataCommandAsync.ExecuteAsync(2019, null);
                 Assert.Equal(-1, list.SelectedYearListIndex);
             }
         }
 
         [Fact]
-        public void DetailsSaveChangedHoursAndDependentsAndRefreshTheList()
+        public async Task DetailsSaveChangedHoursAndDependentsAndRefreshTheList()
         {
             using (TestFolder folder = PayrollACATests.PayrollFolder())
             {
                 AffordableCareActHourAllocationsViewModel list = ListViewModel(folder);
-                list.LoadDataCommandAsync.ExecuteAsync(2026, "E1").Wait();
+                await list.LoadDataCommandAsync.ExecuteAsync(2026, "E1");
                 EmployeeHourAllocation item = list.EmployeeHourAllocations.Single();
                 AffordableCareActHourAllocationDetailsViewModel details = new AffordableCareActHourAllocationDetailsViewModel(list, item);
 

@@ -80,24 +80,16 @@ namespace Tests
             }
         }
 
-        [Theory]
-        [MemberData(nameof(Mappers))]
-        public void OnlyKeyZeroIsDefined(Type mapperType, Type entityType, string tableName)
-        {
-            IDataMapper mapper = (IDataMapper)Activator.CreateInstance(mapperType);
-
-            Assert.NotEmpty(mapper.GetKeyFields(0));
-            Assert.Throws<NotImplementedException>(() => mapper.GetKeyFields(1));
-        }
-
         [Fact]
-        public void KeyFieldsNameTheRecordKeys()
+        public void OnlyKeyZeroIsDefinedAndNamesTheRecordKeys()
         {
             Assert.Equal(new[] { "DBANK", "DDATE", "DID" }, new ARDepositDataMapper().GetKeyFields(0));
             Assert.Equal(new[] { "PBANK", "PDEPDAT", "PDEPID", "PDEPSEQ" }, new ARDepositItemDataMapper().GetKeyFields(0));
             Assert.Equal(new[] { "EPID" }, new ARElectronicPaymentDataMapper().GetKeyFields(0));
             Assert.Equal(new[] { "CUST" }, new ARCustomerFieldsForSPSDataMapper().GetKeyFields(0));
             Assert.Equal(new[] { "IFORMAT" }, new BLInvoiceFormatDataMapper().GetKeyFields(0));
+            foreach (object[] mapper in Mappers())
+                Assert.Throws<NotImplementedException>(() => ((IDataMapper)Activator.CreateInstance((Type)mapper[0])).GetKeyFields(1));
         }
 
         [Fact]
