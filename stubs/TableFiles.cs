@@ -70,6 +70,10 @@ namespace Sage.Data.CRE
 
         private void Save(DataTable table)
         {
+            // Dates are stored without the writer's UTC offset, so a file reads the same date in every time zone.
+            foreach (DataColumn column in table.Columns)
+                if (column.DataType == typeof(DateTime))
+                    column.DateTimeMode = DataSetDateTime.Unspecified;
             table.WriteXml(Path.Combine(_folder, table.TableName + ".xml"), XmlWriteMode.WriteSchema);
         }
 

@@ -65,7 +65,7 @@ namespace Tests
                 DataTable table = TableFor(mapper, Activator.CreateInstance(entityType), tableName);
                 table.Columns.Add("UNKNOWN", typeof(string));
                 table.Rows[0]["UNKNOWN"] = "ignored";
-                table.WriteXml(System.IO.Path.Combine(folder.Path, tableName + ".xml"), XmlWriteMode.WriteSchema);
+                folder.Write(table);
                 DataFolder dataFolder = new DataFolder(folder.Path);
 
                 object entity = Read(dataFolder, tableName, mapper, entityType).Single();

@@ -36,8 +36,19 @@ namespace Tests
             }
             foreach (object[] row in rows)
                 table.Rows.Add(row.Select(v => v ?? DBNull.Value).ToArray());
-            table.WriteXml(System.IO.Path.Combine(Path, name + ".xml"), XmlWriteMode.WriteSchema);
+            Write(table);
             return table;
+        }
+
+        /// <summary>
+        /// Writes a table as the data engine stores it: dates without the writer's UTC offset.
+        /// </summary>
+        public void Write(DataTable table)
+        {
+            foreach (DataColumn column in table.Columns)
+                if (column.DataType == typeof(DateTime))
+                    column.DateTimeMode = DataSetDateTime.Unspecified;
+            table.WriteXml(System.IO.Path.Combine(Path, table.TableName + ".xml"), XmlWriteMode.WriteSchema);
         }
 
         public DataTable Read(string name)
