@@ -129,36 +129,5 @@ namespace Tests
                 Assert.Equal(new[] { "2:Smith, Elias" }, dependents.GetEmployeeDependents("E1").Select(d => d.DependentNumber + ":" + d.Name));
             }
         }
-
-        [Fact]
-        public void PayrollRecordsAreSavedThroughTheUnitOfWork()
-        {
-            using (TestFolder folder = PayrollFolder())
-            {
-                PREmpAllocatedHoursRepository hours = Open<PREmpAllocatedHoursRepository>(folder);
-                PREmpDependentsRepository dependents = Open<PREmpDependentsRepository>(folder);
-                PREmployeeRepository employees = Open<PREmployeeRepository>(folder);
-                PRMasterSettingsRepository settings = Open<PRMasterSettingsRepository>(folder);
-                RepositoryUnitOfWork unitOfWork = new RepositoryUnitOfWork(folder.Path);
-                foreach (IRepository repository in new IRepository[] { hours, dependents, employees, settings })
-                    unitOfWork.RegisterRepository(repository);
-                PRMasterSettings controls = settings.GetSettings();
-                controls.ACAStatus = "Variable Hour";
-                PREmployee employee = employees.Get("E1");
-                employee.Name = "Smith, Anne";
-                PREmpAllocatedHours hour = hours.GetAllocatedHours("E4", 2026).Single();
-                hour.Hours = 90;
-                PREmpDependents dependent = dependents.GetEmployeeDependents("E4").Single();
-                dependent.EditedState = EditedState.IsRemove;
-                PREmpDependents added = new PREmpDependents { Employee = "E1", DependentNumber = 2, Name = "Smith, Eli", EditedState = EditedState.IsNew, RepositoryQualifiedName = dependents.QualifiedName };
-
-                unitOfWork.Save(new List<IEntityBase> { controls, employee, hour, dependent, added });
-
-                Assert.Equal("Variable Hour", folder.Read("PRM_MASTER_PAYROLL_CONTROLS").Rows[0]["ACASTA"]);
-                Assert.Equal("Smith, Anne", employees.Get("E1").Name);
-                Assert.Equal(90, hours.GetAllocatedHours("E4", 2026).Single().Hours);
-                Assert.Equal(new[] { "E1:Smith, Dana", "E1:Smith, Eli" }, dependents.GetEmployeeDependents("-1").Select(d => d.Employee + ":" + d.Name));
-            }
-        }
     }
 }

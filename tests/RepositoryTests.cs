@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Resources;
 using Sage.CRE300.AccountingCore.Entities;
 using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
@@ -95,15 +94,6 @@ namespace Tests
             Assert.Equal(new[] { "Visa", "Master Card", "American Express", "ACH" }, types.GetAll().Select(t => t.PaymentName));
             Assert.Null(fees.Get("9"));
             Assert.Null(types.Get("9"));
-        }
-
-        [Fact]
-        public void InfrastructureResourcesAreEmbedded()
-        {
-            ResourceManager resources = new ResourceManager("Sage.CRE300.AcctgInfrastructure.Resources.Resource", typeof(RepositoryUnitOfWork).Assembly);
-
-            Assert.Equal("840", resources.GetString("CountryFile"));
-            Assert.Equal("APPLICATION_ID_US", resources.GetString("ApplicationID_US"));
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sage.Data.CRE.Provider;
@@ -12,9 +11,8 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
     /// The ACA hours allocated to employees per month, read and written in the employee ACA hours
     /// table of the data folder the session is opened on.
     /// </summary>
-    public class PREmpAllocatedHoursRepository : RepositoryBase<PREmpAllocatedHours, PREmpAllocatedHoursKey>, IPREmpAllocatedHoursRepository
+    public class PREmpAllocatedHoursRepository : IPREmpAllocatedHoursRepository
     {
-        private const string _qualifiedName = "Sage.CRE300.AcctgInfrastructure.Repositories.PREmpAllocatedHoursRepository";
         private const string _tableName = "PRM_MASTER_EMPLOYEE_ACA_HOURS";
         private readonly PREmpAllocatedHoursDataMapper _mapper = new PREmpAllocatedHoursDataMapper();
         private DataFolder _dataFolder;
@@ -24,43 +22,9 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
             _dataFolder = new DataFolder(dataFolder);
         }
 
-        public override void Add(PREmpAllocatedHours entity)
-        {
-            _dataFolder.Insert(_tableName, _mapper, entity);
-        }
-
-        public override PREmpAllocatedHours Get(PREmpAllocatedHoursKey key)
-        {
-            return GetAllAllocatedHours().FirstOrDefault(h => h.Employee == key.Employee && h.Year == key.Year && h.Month == key.Month);
-        }
-
-        public override void Remove(PREmpAllocatedHoursKey key)
-        {
-            Delete(key);
-        }
-
-        public override void Update(PREmpAllocatedHours entity)
-        {
-            _dataFolder.Update(_tableName, _mapper, entity);
-        }
-
-        /// <summary>
-        /// Has no body, so hours it is given stay unchanged.
-        /// </summary>
-        public override void Initialize(PREmpAllocatedHours entity)
-        {
-        }
-
-        public override string QualifiedName
-        {
-            get { return _qualifiedName; }
-        }
-
         public IEnumerable<PREmpAllocatedHours> GetAllAllocatedHours()
         {
-            var hours = _dataFolder.Read<PREmpAllocatedHours>(_tableName, _mapper);
-            hours.ForEach(h => h.RepositoryQualifiedName = _qualifiedName);
-            return hours;
+            return _dataFolder.Read<PREmpAllocatedHours>(_tableName, _mapper);
         }
 
         public IEnumerable<PREmpAllocatedHours> GetAllocatedHours(string employee, int year)
@@ -75,7 +39,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         {
             if (Get(entity.PrimaryKey) != null)
                 return false;
-            Add(entity);
+            _dataFolder.Insert(_tableName, _mapper, entity);
             return true;
         }
 
@@ -90,9 +54,14 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         /// <summary>
         /// False when no hours with the entity's key are stored.
         /// </summary>
-        bool IPREmpAllocatedHoursRepository.Update(PREmpAllocatedHours entity)
+        public bool Update(PREmpAllocatedHours entity)
         {
             return _dataFolder.Update(_tableName, _mapper, entity) > 0;
+        }
+
+        private PREmpAllocatedHours Get(PREmpAllocatedHoursKey key)
+        {
+            return GetAllAllocatedHours().FirstOrDefault(h => h.Employee == key.Employee && h.Year == key.Year && h.Month == key.Month);
         }
     }
 }

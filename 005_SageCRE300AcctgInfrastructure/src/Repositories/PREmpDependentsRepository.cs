@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sage.Data.CRE.Provider;
@@ -12,9 +11,8 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
     /// The employees' dependents, read and written in the employee dependent
     /// table of the data folder the session is opened on.
     /// </summary>
-    public class PREmpDependentsRepository : RepositoryBase<PREmpDependents, PREmpDependentsKey>, IPREmpDependentsRepository
+    public class PREmpDependentsRepository : IPREmpDependentsRepository
     {
-        private const string _qualifiedName = "Sage.CRE300.AcctgInfrastructure.Repositories.PREmpDependentsRepository";
         private const string _tableName = "PRM_MASTER_EMPLOYEE_DEPENDENT";
         private readonly PREmpDependentsDataMapper _mapper = new PREmpDependentsDataMapper();
         private DataFolder _dataFolder;
@@ -24,45 +22,12 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
             _dataFolder = new DataFolder(dataFolder);
         }
 
-        public override void Add(PREmpDependents entity)
-        {
-            _dataFolder.Insert(_tableName, _mapper, entity);
-        }
-
-        public override PREmpDependents Get(PREmpDependentsKey key)
-        {
-            return GetEmployeeDependents(key.Employee).FirstOrDefault(d => d.DependentNumber == key.DependentNumber);
-        }
-
-        public override void Remove(PREmpDependentsKey key)
-        {
-            Delete(key);
-        }
-
-        public override void Update(PREmpDependents entity)
-        {
-            _dataFolder.Update(_tableName, _mapper, entity);
-        }
-
-        /// <summary>
-        /// Has no body, so a dependent it is given stays unchanged.
-        /// </summary>
-        public override void Initialize(PREmpDependents entity)
-        {
-        }
-
-        public override string QualifiedName
-        {
-            get { return _qualifiedName; }
-        }
-
         /// <summary>
         /// One employee's dependents, or every employee's for "-1".
         /// </summary>
         public IEnumerable<PREmpDependents> GetEmployeeDependents(string employeeId)
         {
             var dependents = _dataFolder.Read<PREmpDependents>(_tableName, _mapper);
-            dependents.ForEach(d => d.RepositoryQualifiedName = _qualifiedName);
             return employeeId == "-1" ? dependents : dependents.Where(d => d.Employee == employeeId).ToList();
         }
 
@@ -81,7 +46,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         {
             if (Get(entity.PrimaryKey) != null)
                 return false;
-            Add(entity);
+            _dataFolder.Insert(_tableName, _mapper, entity);
             return true;
         }
 
@@ -96,9 +61,14 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         /// <summary>
         /// False when no dependent with the entity's key is stored.
         /// </summary>
-        bool IPREmpDependentsRepository.Update(PREmpDependents entity)
+        public bool Update(PREmpDependents entity)
         {
             return _dataFolder.Update(_tableName, _mapper, entity) > 0;
+        }
+
+        private PREmpDependents Get(PREmpDependentsKey key)
+        {
+            return GetEmployeeDependents(key.Employee).FirstOrDefault(d => d.DependentNumber == key.DependentNumber);
         }
     }
 }

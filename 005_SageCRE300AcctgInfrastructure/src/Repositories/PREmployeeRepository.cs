@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sage.Data.CRE.Provider;
@@ -9,12 +8,11 @@ using Sage.CRE300.AcctgInfrastructure.DataMappers;
 namespace Sage.CRE300.AcctgInfrastructure.Repositories
 {
     /// <summary>
-    /// The payroll employees, read and written in the employee table of the data folder the
+    /// The payroll employees, read from the employee table of the data folder the
     /// session is opened on.
     /// </summary>
-    public class PREmployeeRepository : RepositoryBase<PREmployee, string>, IPREmployeeRepository
+    public class PREmployeeRepository : IPREmployeeRepository
     {
-        private const string _qualifiedName = "Sage.CRE300.AcctgInfrastructure.Repositories.PREmployeeRepository";
         private const string _tableName = "PRM_MASTER_EMPLOYEE";
         private readonly PREmployeeDataMapper _mapper = new PREmployeeDataMapper();
         private DataFolder _dataFolder;
@@ -22,38 +20,6 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         public void OpenSession(string dataFolder, int fileNum)
         {
             _dataFolder = new DataFolder(dataFolder);
-        }
-
-        public override void Add(PREmployee entity)
-        {
-            _dataFolder.Insert(_tableName, _mapper, entity);
-        }
-
-        public override PREmployee Get(string key)
-        {
-            return ReadAll().FirstOrDefault(e => e.Employee == key);
-        }
-
-        public override void Remove(string key)
-        {
-            _dataFolder.Delete(_tableName, _mapper, new PREmployee { PrimaryKey = key });
-        }
-
-        public override void Update(PREmployee entity)
-        {
-            _dataFolder.Update(_tableName, _mapper, entity);
-        }
-
-        /// <summary>
-        /// Has no body, so an employee it is given stays unchanged.
-        /// </summary>
-        public override void Initialize(PREmployee entity)
-        {
-        }
-
-        public override string QualifiedName
-        {
-            get { return _qualifiedName; }
         }
 
         /// <summary>
@@ -89,9 +55,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
 
         private List<PREmployee> ReadAll()
         {
-            var employees = _dataFolder.Read<PREmployee>(_tableName, _mapper);
-            employees.ForEach(e => e.RepositoryQualifiedName = _qualifiedName);
-            return employees;
+            return _dataFolder.Read<PREmployee>(_tableName, _mapper);
         }
 
         /// <summary>

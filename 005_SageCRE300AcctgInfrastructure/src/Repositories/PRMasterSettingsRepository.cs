@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sage.Data.CRE.Provider;
@@ -9,13 +8,11 @@ using Sage.CRE300.AcctgInfrastructure.DataMappers;
 namespace Sage.CRE300.AcctgInfrastructure.Repositories
 {
     /// <summary>
-    /// The payroll master settings, read and written in the payroll controls table of the data
-    /// folder the session is opened on, and the ACA codes a company default may take. The table
-    /// holds one record, so add and remove throw NotImplementedException.
+    /// The payroll master settings, read from the payroll controls table of the data folder the
+    /// session is opened on, and the ACA codes a company default may take.
     /// </summary>
-    public class PRMasterSettingsRepository : RepositoryBase<PRMasterSettings, string>, IPRMasterSettingsRepository
+    public class PRMasterSettingsRepository : IPRMasterSettingsRepository
     {
-        private const string _qualifiedName = "Sage.CRE300.AcctgInfrastructure.Repositories.PRMasterSettingsRepository";
         private const string _tableName = "PRM_MASTER_PAYROLL_CONTROLS";
         private readonly PRMasterSettingsDataMapper _mapper = new PRMasterSettingsDataMapper();
         private DataFolder _dataFolder;
@@ -30,49 +27,12 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
             _dataFolder = new DataFolder(dataFolder);
         }
 
-        public override void Add(PRMasterSettings entity)
-        {
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// The settings, whatever the key.
-        /// </summary>
-        public override PRMasterSettings Get(string key)
-        {
-            return GetSettings();
-        }
-
-        public override void Remove(string key)
-        {
-            throw new NotImplementedException();
-        }
-
-        public override void Update(PRMasterSettings entity)
-        {
-            _dataFolder.Update(_tableName, _mapper, entity);
-        }
-
-        /// <summary>
-        /// Has no body, so settings it is given stay unchanged.
-        /// </summary>
-        public override void Initialize(PRMasterSettings entity)
-        {
-        }
-
-        public override string QualifiedName
-        {
-            get { return _qualifiedName; }
-        }
-
         /// <summary>
         /// The stored settings; empty ones, with no current year, when none are stored.
         /// </summary>
         public PRMasterSettings GetSettings()
         {
-            var settings = _dataFolder.Read<PRMasterSettings>(_tableName, _mapper).FirstOrDefault() ?? new PRMasterSettings();
-            settings.RepositoryQualifiedName = _qualifiedName;
-            return settings;
+            return _dataFolder.Read<PRMasterSettings>(_tableName, _mapper).FirstOrDefault() ?? new PRMasterSettings();
         }
 
         public List<string> GetMasterACACoverageCodes()

@@ -15,7 +15,6 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct.ViewModel
     /// </summary>
     public class AffordableCareActHourAllocationsViewModel : ViewModelBase
     {
-        private readonly CustomDescriptionsRepository _customDescriptionsRepository;
         private readonly IPREmployeeService _prEmployeeService;
         private readonly IPRMasterSettingsService _prMasterSettingsService;
         private int _selectedYearListIndex = -1;
@@ -23,7 +22,6 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct.ViewModel
         public AffordableCareActHourAllocationsViewModel(CustomDescriptionsRepository customDescriptionsRepository, IPREmpAllocatedHoursService prEmpAllocatedHoursService,
             IPREmployeeService prEmployeeService, IPREmpDependentsService prEmpDependentsService, IPRMasterSettingsService prMasterSettingsService)
         {
-            _customDescriptionsRepository = customDescriptionsRepository;
             AllocatedHoursService = prEmpAllocatedHoursService;
             _prEmployeeService = prEmployeeService;
             DependentsService = prEmpDependentsService;
