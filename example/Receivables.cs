@@ -1,7 +1,6 @@
 // example customers <dataFolder> <customer>: lists the receivables customers and the bank
 // accounts for deposits through the services, then prefills a payment for the customer.
 using System;
-using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.AcctgInfrastructure.Services;
 
@@ -9,32 +8,6 @@ namespace Example
 {
     internal static class Receivables
     {
-        /// <summary>
-        /// The caller's own payment, as a payment screen would hand it in.
-        /// </summary>
-        private sealed class Payment : IPaymentsObject
-        {
-            public string MerchantID { get; set; }
-            public string MerchantKey { get; set; }
-            public string TransactionID { get; set; }
-            public string TransactionType { get; set; }
-            public string Reference1 { get; set; }
-            public string Amount { get; set; }
-            public string FirstName { get; set; }
-            public string MI { get; set; }
-            public string LastName { get; set; }
-            public string AddressLine1 { get; set; }
-            public string AddressLine2 { get; set; }
-            public string City { get; set; }
-            public string State { get; set; }
-            public string ZipCode { get; set; }
-            public string Country { get; set; }
-            public string EmailAddress { get; set; }
-            public string Telephone { get; set; }
-            public string Fax { get; set; }
-            public string GUID { get; set; }
-        }
-
         internal static int Run(string dataFolder, string customer)
         {
             var customers = new ARMasterRepository();

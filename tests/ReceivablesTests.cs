@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces;
+using Example;
 using Sage.CRE300.AcctgInfrastructure.Repositories;
 using Sage.CRE300.AcctgInfrastructure.Services;
 using Xunit;
@@ -10,29 +10,6 @@ namespace Tests
 {
     public class ReceivablesTests
     {
-        private sealed class Payment : IPaymentsObject
-        {
-            public string MerchantID { get; set; }
-            public string MerchantKey { get; set; }
-            public string TransactionID { get; set; }
-            public string TransactionType { get; set; }
-            public string Reference1 { get; set; }
-            public string Amount { get; set; }
-            public string FirstName { get; set; }
-            public string MI { get; set; }
-            public string LastName { get; set; }
-            public string AddressLine1 { get; set; }
-            public string AddressLine2 { get; set; }
-            public string City { get; set; }
-            public string State { get; set; }
-            public string ZipCode { get; set; }
-            public string Country { get; set; }
-            public string EmailAddress { get; set; }
-            public string Telephone { get; set; }
-            public string Fax { get; set; }
-            public string GUID { get; set; }
-        }
-
         private static ARCustomerService CustomerService(TestFolder folder)
         {
             folder.Table("PCUST", "CUST,CNAME", new object[] { "ABC", "Abc Supply" }, new object[] { "XYZ", "Xyz Builders" });

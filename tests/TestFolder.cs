@@ -41,14 +41,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Writes a table as the data engine stores it: dates without the writer's UTC offset.
+        /// Writes a table as the data engine stores it.
         /// </summary>
         public void Write(DataTable table)
         {
-            foreach (DataColumn column in table.Columns)
-                if (column.DataType == typeof(DateTime))
-                    column.DateTimeMode = DataSetDateTime.Unspecified;
-            table.WriteXml(System.IO.Path.Combine(Path, table.TableName + ".xml"), XmlWriteMode.WriteSchema);
+            new TableFiles(Path).Write(table);
         }
 
         public DataTable Read(string name)
