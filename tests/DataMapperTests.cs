@@ -71,6 +71,9 @@ namespace Tests
                 object entity = Read(dataFolder, tableName, mapper, entityType).Single();
                 foreach (string field in mapper.GetFields())
                     Assert.Equal(table.Rows[0][field], mapper.GetField(entity, field));
+                string first = mapper.GetFields().First();
+                mapper.SetField(entity, first, table.Rows[0][first]);
+                Assert.Equal(Sage.CRE300.AccountingCore.Interfaces.EditedState.Modified, ((Sage.CRE300.AccountingCore.Interfaces.IEntityBase)entity).EditedState);
 
                 Assert.Equal(1, dataFolder.Delete(tableName, mapper, entity));
                 Assert.Empty(Read(dataFolder, tableName, mapper, entityType));

@@ -4,9 +4,7 @@ using System;
 namespace Sage.CRE300.AccountingCore.Entities
 {
     /// <summary>
-    /// Invoice print format. None of its setters call OnPropertyChanged, so EditedState never
-    /// becomes Modified by setting properties and PropertyChanged never fires. Callers must set
-    /// EditedState themselves.
+    /// Invoice print format.
     /// </summary>
     public class BLInvoiceFormat : EntityBase<BLInvoiceFormatKey>
     {
@@ -51,6 +49,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._InvoiceFormat = value;
+                OnPropertyChanged("InvoiceFormat");
             }
         }
 
@@ -63,6 +62,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._UseExistingDesign = value;
+                OnPropertyChanged("UseExistingDesign");
             }
         }
 
@@ -75,6 +75,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._InvoiceDesign = value;
+                OnPropertyChanged("InvoiceDesign");
             }
         }
 
@@ -87,6 +88,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._BillingType = value;
+                OnPropertyChanged("BillingType");
             }
         }
 
@@ -99,6 +101,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._PageOrientation = value;
+                OnPropertyChanged("PageOrientation");
             }
         }
 
@@ -111,6 +114,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportHeader1 = value;
+                OnPropertyChanged("ReportHeader1");
             }
         }
 
@@ -123,6 +127,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportHeader2 = value;
+                OnPropertyChanged("ReportHeader2");
             }
         }
 
@@ -135,6 +140,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportHeader3 = value;
+                OnPropertyChanged("ReportHeader3");
             }
         }
 
@@ -147,6 +153,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._PageHeader = value;
+                OnPropertyChanged("PageHeader");
             }
         }
 
@@ -159,6 +166,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._PageFooter = value;
+                OnPropertyChanged("PageFooter");
             }
         }
 
@@ -171,6 +179,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportFooter1 = value;
+                OnPropertyChanged("ReportFooter1");
             }
         }
 
@@ -180,6 +189,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportFooter2 = value;
+                OnPropertyChanged("ReportFooter2");
             }
         }
 
@@ -189,6 +199,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._ReportFooter3 = value;
+                OnPropertyChanged("ReportFooter3");
             }
         }
 
@@ -201,6 +212,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._OperatorStamp = value;
+                OnPropertyChanged("OperatorStamp");
             }
         }
 
@@ -213,6 +225,7 @@ namespace Sage.CRE300.AccountingCore.Entities
             set
             {
                 _data._DateTimeStamp = value;
+                OnPropertyChanged("DateTimeStamp");
             }
         }
 
