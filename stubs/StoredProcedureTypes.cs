@@ -1,6 +1,7 @@
 // Stand-in for the host data engine's stored procedure types: the bridge interfaces, lock
 // actions, query types, the procedure exception and the attributes that describe a procedure.
-// Written from their callers in part 001; DataBridge.cs holds the bridge that does the work.
+// Written from their callers in the payroll stored procedures; DataBridge.cs holds the bridge
+// that does the work.
 using System;
 using System.Collections;
 using System.Collections.Specialized;
