@@ -92,78 +92,78 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         public void SetField(object dataObject, string fieldName, object value)
         {
             // A wrong object type makes this a no-op.
-            ARCustomerFieldsForSPS sales = dataObject as ARCustomerFieldsForSPS;
-            if (sales != null)
+            ARCustomerFieldsForSPS customer = dataObject as ARCustomerFieldsForSPS;
+            if (customer != null)
             {
                 // Unknown names are ignored. String casts accept null, but a DBNull value throws
                 // InvalidCastException.
                 switch (fieldName)
                 {
                     case "CUST":
-                        sales.Customer = (string)value;
+                        customer.Customer = (string)value;
                         break;
                     case "CNAME":
-                        sales.Name = (string)value;
+                        customer.Name = (string)value;
                         break;
                     case "CADD1":
-                        sales.Address1 = (string)value;
+                        customer.Address1 = (string)value;
                         break;
                     case "CADD2":
-                        sales.Address2 = (string)value;
+                        customer.Address2 = (string)value;
                         break;
                     case "CCITY":
-                        sales.City = (string)value;
+                        customer.City = (string)value;
                         break;
                     case "CSTATE":
-                        sales.State = (string)value;
+                        customer.State = (string)value;
                         break;
                     case "CZIP":
-                        sales.ZIPCode = (string)value;
+                        customer.ZIPCode = (string)value;
                         break;
                     case "CPHONE":
-                        sales.Telephone = (string)value;
+                        customer.Telephone = (string)value;
                         break;
                     case "CFAX":
-                        sales.Fax = (string)value;
+                        customer.Fax = (string)value;
                         break;
                     case "CEMAIL":
-                        sales.EmailAddress = (string)value;
+                        customer.EmailAddress = (string)value;
                         break;
                     case "CBADD1":
-                        sales.BillingAddress1 = (string)value;
+                        customer.BillingAddress1 = (string)value;
                         break;
                     case "CBADD2":
-                        sales.BillingAddress2 = (string)value;
+                        customer.BillingAddress2 = (string)value;
                         break;
                     case "CBCIY":
-                        sales.BillingCity = (string)value;
+                        customer.BillingCity = (string)value;
                         break;
                     case "CBSTATE":
-                        sales.BillingState = (string)value;
+                        customer.BillingState = (string)value;
                         break;
                     case "CBZIP":
-                        sales.BillingZIPCode = (string)value;
+                        customer.BillingZIPCode = (string)value;
                         break;
                     case "CBEMAIL":
-                        sales.BillingEmailAddress = (string)value;
+                        customer.BillingEmailAddress = (string)value;
                         break;
                     case "CSMIFMT":
-                        sales.SMInvoiceFormat = (string)value;
+                        customer.SMInvoiceFormat = (string)value;
                         break;
                     case "COSTAMP":
-                        sales.OperatorStamp = (string)value;
+                        customer.OperatorStamp = (string)value;
                         break;
                     // CDSTAMP sets only the date part of the shared DateTimeStamp and keeps the
                     // time, down to whole seconds.
                     case "CDSTAMP":
                         DateTime postDate = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
-                            sales.DateTimeStamp.Hour, sales.DateTimeStamp.Minute, sales.DateTimeStamp.Second);
+                        customer.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
+                            customer.DateTimeStamp.Hour, customer.DateTimeStamp.Minute, customer.DateTimeStamp.Second);
                         break;
                     // CTSTAMP sets only the time part and keeps the date.
                     case "CTSTAMP":
                         DateTime stamp = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(sales.DateTimeStamp.Year, sales.DateTimeStamp.Month, sales.DateTimeStamp.Day,
+                        customer.DateTimeStamp = new DateTime(customer.DateTimeStamp.Year, customer.DateTimeStamp.Month, customer.DateTimeStamp.Day,
                             stamp.Hour, stamp.Minute, stamp.Second);
                         break;                    
                 }
@@ -177,71 +177,71 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         {
             object retObject = null;
 
-            ARCustomerFieldsForSPS sales = dataObject as ARCustomerFieldsForSPS;
-            if (sales != null)
+            ARCustomerFieldsForSPS customer = dataObject as ARCustomerFieldsForSPS;
+            if (customer != null)
             {
                 switch (fieldName)
                 {
                     case "CUST":
-                        retObject = sales.Customer;
+                        retObject = customer.Customer;
                         break;
                     case "CNAME":
-                        retObject = sales.Name;
+                        retObject = customer.Name;
                         break;
                     case "CADD1":
-                        retObject = sales.Address1;
+                        retObject = customer.Address1;
                         break;
                     case "CADD2":
-                        retObject = sales.Address2;
+                        retObject = customer.Address2;
                         break;
                     case "CCITY":
-                        retObject = sales.City;
+                        retObject = customer.City;
                         break;
                     case "CSTATE":
-                        retObject = sales.State;
+                        retObject = customer.State;
                         break;
                     case "CZIP":
-                        retObject = sales.ZIPCode;
+                        retObject = customer.ZIPCode;
                         break;
                     case "CPHONE":
-                        retObject = sales.Telephone;
+                        retObject = customer.Telephone;
                         break;
                     case "CFAX":
-                        retObject = sales.Fax;
+                        retObject = customer.Fax;
                         break;
                     case "CEMAIL":
-                        retObject = sales.EmailAddress;
+                        retObject = customer.EmailAddress;
                         break;
                     case "CBADD1":
-                        retObject = sales.BillingAddress1;
+                        retObject = customer.BillingAddress1;
                         break;
                     case "CBADD2":
-                        retObject = sales.BillingAddress2;
+                        retObject = customer.BillingAddress2;
                         break;
                     case "CBCIY":
-                        retObject = sales.BillingCity;
+                        retObject = customer.BillingCity;
                         break;
                     case "CBSTATE":
-                        retObject = sales.BillingState;
+                        retObject = customer.BillingState;
                         break;
                     case "CBZIP":
-                        retObject = sales.BillingZIPCode;
+                        retObject = customer.BillingZIPCode;
                         break;
                     case "CBEMAIL":
-                        retObject = sales.BillingEmailAddress;
+                        retObject = customer.BillingEmailAddress;
                         break;
                     case "CSMIFMT":
-                        retObject = sales.SMInvoiceFormat;
+                        retObject = customer.SMInvoiceFormat;
                         break;
                     case "COSTAMP":
-                        retObject = sales.OperatorStamp;
+                        retObject = customer.OperatorStamp;
                         break;
                     // Both stamp fields return the whole DateTimeStamp.
                     case "CDSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = customer.DateTimeStamp;
                         break;
                     case "CTSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = customer.DateTimeStamp;
                         break;
                 }
             }

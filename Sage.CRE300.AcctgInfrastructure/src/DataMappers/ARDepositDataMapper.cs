@@ -90,8 +90,8 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         public void SetField(object dataObject, string fieldName, object value)
         {
             // A wrong object type makes this a no-op rather than an error.
-            ARDeposit sales = dataObject as ARDeposit;
-            if (sales != null)
+            ARDeposit deposit = dataObject as ARDeposit;
+            if (deposit != null)
             {
                 // Unknown field names fall through with no effect. Casts are unboxing casts, so
                 // the stored value must already be the exact type (a boxed Int32 for DDTYPEN
@@ -99,34 +99,34 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
                 switch (fieldName)
                 {
                     case "DBANK":
-                        sales.BankAccount = (string)value;
+                        deposit.BankAccount = (string)value;
                         break;
                     case "DDATE":
-                        sales.DepositDate = (DateTime)value;
+                        deposit.DepositDate = (DateTime)value;
                         break;
                     case "DID":
-                        sales.DepositId = (string)value;
+                        deposit.DepositId = (string)value;
                         break;
                     case "DDTYPEN":
-                        sales.DepositTypeNumber = (UInt16)value;
+                        deposit.DepositTypeNumber = (UInt16)value;
                         break;
                     case "DDTYPEA":
-                        sales.DepositType = (string)value;
+                        deposit.DepositType = (string)value;
                         break;
                     case "DITEMS":
-                        sales.NumberOfItems = (UInt16)value;
+                        deposit.NumberOfItems = (UInt16)value;
                         break;
                     case "DAMT":
-                        sales.Amount = (Double)value;
+                        deposit.Amount = (Double)value;
                         break;
                     case "DITMENT":
-                        sales.ItemsEntered = (UInt16)value;
+                        deposit.ItemsEntered = (UInt16)value;
                         break;
                     case "DAMTENT":
-                        sales.AmountEntered = (Double)value;
+                        deposit.AmountEntered = (Double)value;
                         break;
                     case "DPSTSTA":
-                        sales.PostStatus = (Int16)value;
+                        deposit.PostStatus = (Int16)value;
                         break;
                     // DDSTAMP and DTSTAMP share one DateTimeStamp: the date part comes from here,
                     // the time part is kept. For example, a stamp of 1/1 10:30:15 with a value of
@@ -135,14 +135,14 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
                         DateTime postDate = (DateTime)value;
                         // Milliseconds are dropped on every rebuild, since only year to second are
                         // copied.
-                        sales.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
-                            sales.DateTimeStamp.Hour, sales.DateTimeStamp.Minute, sales.DateTimeStamp.Second);
+                        deposit.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
+                            deposit.DateTimeStamp.Hour, deposit.DateTimeStamp.Minute, deposit.DateTimeStamp.Second);
                         break;
                     // The time half of the shared stamp; the date part is kept, so the two fields
                     // can be set in either order.
                     case "DTSTAMP":
                         DateTime stamp = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(sales.DateTimeStamp.Year, sales.DateTimeStamp.Month, sales.DateTimeStamp.Day,
+                        deposit.DateTimeStamp = new DateTime(deposit.DateTimeStamp.Year, deposit.DateTimeStamp.Month, deposit.DateTimeStamp.Day,
                             stamp.Hour, stamp.Minute, stamp.Second);
                         break;                    
                 }
@@ -156,48 +156,48 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         {
             object retObject = null;
 
-            ARDeposit sales = dataObject as ARDeposit;
-            if (sales != null)
+            ARDeposit deposit = dataObject as ARDeposit;
+            if (deposit != null)
             {
                 switch (fieldName)
                 {
                     case "DBANK":
-                        retObject = sales.BankAccount;
+                        retObject = deposit.BankAccount;
                         break;
                     case "DDATE":
-                        retObject = sales.DepositDate;
+                        retObject = deposit.DepositDate;
                         break;
                     case "DID":
-                        retObject = sales.DepositId;
+                        retObject = deposit.DepositId;
                         break;
                     case "DDTYPEN":
-                        retObject = sales.DepositTypeNumber;
+                        retObject = deposit.DepositTypeNumber;
                         break;
                     case "DDTYPEA":
-                        retObject = sales.DepositType;
+                        retObject = deposit.DepositType;
                         break;
                     case "DITEMS":
-                        retObject = sales.NumberOfItems;
+                        retObject = deposit.NumberOfItems;
                         break;
                     case "DAMT":
-                        retObject = sales.Amount;
+                        retObject = deposit.Amount;
                         break;
                     case "DITMENT":
-                        retObject = sales.ItemsEntered;
+                        retObject = deposit.ItemsEntered;
                         break;
                     case "DAMTENT":
-                        retObject = sales.AmountEntered;
+                        retObject = deposit.AmountEntered;
                         break;
                     case "DPSTSTA":
-                        retObject = sales.PostStatus;
+                        retObject = deposit.PostStatus;
                         break;
                     // Both stamp fields return the full DateTimeStamp; the caller takes the date
                     // or the time part it needs.
                     case "DDSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = deposit.DateTimeStamp;
                         break;
                     case "DTSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = deposit.DateTimeStamp;
                         break;
                 }
             }

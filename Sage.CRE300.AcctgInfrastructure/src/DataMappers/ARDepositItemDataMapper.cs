@@ -96,39 +96,39 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         public void SetField(object dataObject, string fieldName, object value)
         {
             // A wrong object type makes this a no-op.
-            ARDepositItem sales = dataObject as ARDepositItem;
-            if (sales != null)
+            ARDepositItem depositItem = dataObject as ARDepositItem;
+            if (depositItem != null)
             {
                 // Unboxing casts need the exact stored type; for example, PDEPSEQ must arrive as
                 // UInt16, not Int32.
                 switch (fieldName)
                 {
                     case "PBANK":
-                        sales.BankAccount = (string)value;
+                        depositItem.BankAccount = (string)value;
                         break;
                     case "PDEPDAT":
-                        sales.DepositDate = (DateTime)value;
+                        depositItem.DepositDate = (DateTime)value;
                         break;
                     case "PDEPID":
-                        sales.DepositId = (string)value;
+                        depositItem.DepositId = (string)value;
                         break;
                     case "PDEPSEQ":
-                        sales.DepositItem = (UInt16)value;
+                        depositItem.DepositItem = (UInt16)value;
                         break;
                     case "PPTYPEN":
-                        sales.DepItemTypeNumber = (UInt16)value;
+                        depositItem.DepItemTypeNumber = (UInt16)value;
                         break;
                     case "PPTYPEA":
-                        sales.DepItemType = (string)value;
+                        depositItem.DepItemType = (string)value;
                         break;
                     case "PCUST":
-                        sales.Customer = (string)value;
+                        depositItem.Customer = (string)value;
                         break;
                     case "PCONT":
-                        sales.Payer = (string)value;
+                        depositItem.Payer = (string)value;
                         break;
                     case "PAYMENT":
-                        sales.CashReceiptId = (string)value;
+                        depositItem.CashReceiptId = (string)value;
                         break;
                     // This is the only nullable field here. A database null arrives as DBNull,
                     // which cannot be cast to DateTime?, so it is mapped to null first.
@@ -136,45 +136,45 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
                         // value itself must not be null, or GetType throws.
                         if (value.GetType() == typeof(System.DBNull))
                         {
-                            sales.CustomerCashReceiptDate = null;
+                            depositItem.CustomerCashReceiptDate = null;
                         }
                         else
                         {
-                            sales.CustomerCashReceiptDate = (Nullable<DateTime>)value;
+                            depositItem.CustomerCashReceiptDate = (Nullable<DateTime>)value;
                         }
                         break;
                     case "PBNKCDE":
-                        sales.CustomerBankAccountCode = (string)value;
+                        depositItem.CustomerBankAccountCode = (string)value;
                         break;
                     case "PREF":
-                        sales.Reference = (string)value;
+                        depositItem.Reference = (string)value;
                         break;
                     case "PDESC":
-                        sales.Description = (string)value;
+                        depositItem.Description = (string)value;
                         break;
                     case "PMISC":
-                        sales.MiscellaneousCashReceipt = (Boolean)value;
+                        depositItem.MiscellaneousCashReceipt = (Boolean)value;
                         break;
                     case "PAMT":
-                        sales.Amount = (Double)value;
+                        depositItem.Amount = (Double)value;
                         break;
                     case "PNSFCHG":
-                        sales.NSFBankChargeAmount = (Double)value;
+                        depositItem.NSFBankChargeAmount = (Double)value;
                         break;
                     case "PPMTID":
-                        sales.ElectronicPaymentID = (string)value;
+                        depositItem.ElectronicPaymentID = (string)value;
                         break;
                     // PDSTAMP supplies only the date part of the shared DateTimeStamp and keeps
                     // its time; seconds are the finest unit kept.
                     case "PDSTAMP":
                         DateTime postDate = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
-                            sales.DateTimeStamp.Hour, sales.DateTimeStamp.Minute, sales.DateTimeStamp.Second);
+                        depositItem.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
+                            depositItem.DateTimeStamp.Hour, depositItem.DateTimeStamp.Minute, depositItem.DateTimeStamp.Second);
                         break;
                     // PTSTAMP supplies only the time part and keeps the date.
                     case "PTSTAMP":
                         DateTime stamp = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(sales.DateTimeStamp.Year, sales.DateTimeStamp.Month, sales.DateTimeStamp.Day,
+                        depositItem.DateTimeStamp = new DateTime(depositItem.DateTimeStamp.Year, depositItem.DateTimeStamp.Month, depositItem.DateTimeStamp.Day,
                             stamp.Hour, stamp.Minute, stamp.Second);
                         break;                    
                 }
@@ -189,68 +189,68 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         {
             object retObject = null;
 
-            ARDepositItem sales = dataObject as ARDepositItem;
-            if (sales != null)
+            ARDepositItem depositItem = dataObject as ARDepositItem;
+            if (depositItem != null)
             {
                 switch (fieldName)
                 {
                     case "PBANK":
-                        retObject = sales.BankAccount;
+                        retObject = depositItem.BankAccount;
                         break;
                     case "PDEPDAT":
-                        retObject = sales.DepositDate;
+                        retObject = depositItem.DepositDate;
                         break;
                     case "PDEPID":
-                        retObject = sales.DepositId;
+                        retObject = depositItem.DepositId;
                         break;
                     case "PDEPSEQ":
-                        retObject = sales.DepositItem;
+                        retObject = depositItem.DepositItem;
                         break;
                     case "PPTYPEN":
-                        retObject = sales.DepItemTypeNumber;
+                        retObject = depositItem.DepItemTypeNumber;
                         break;
                     case "PPTYPEA":
-                        retObject = sales.DepItemType;
+                        retObject = depositItem.DepItemType;
                         break;
                     case "PCUST":
-                        retObject = sales.Customer;
+                        retObject = depositItem.Customer;
                         break;
                     case "PCONT":
-                        retObject = sales.Payer;
+                        retObject = depositItem.Payer;
                         break;
                     case "PAYMENT":
-                        retObject = sales.CashReceiptId;
+                        retObject = depositItem.CashReceiptId;
                         break;
                     case "PCUSDAT":
-                        retObject = sales.CustomerCashReceiptDate;
+                        retObject = depositItem.CustomerCashReceiptDate;
                         break;
                     case "PBNKCDE":
-                        retObject = sales.CustomerBankAccountCode;
+                        retObject = depositItem.CustomerBankAccountCode;
                         break;
                     case "PREF":
-                        retObject = sales.Reference;
+                        retObject = depositItem.Reference;
                         break;
                     case "PDESC":
-                        retObject = sales.Description;
+                        retObject = depositItem.Description;
                         break;
                     case "PMISC":
-                        retObject = sales.MiscellaneousCashReceipt;
+                        retObject = depositItem.MiscellaneousCashReceipt;
                         break;
                     case "PAMT":
-                        retObject = sales.Amount;
+                        retObject = depositItem.Amount;
                         break;
                     case "PNSFCHG":
-                        retObject = sales.NSFBankChargeAmount;
+                        retObject = depositItem.NSFBankChargeAmount;
                         break;
                     case "PPMTID":
-                        retObject = sales.ElectronicPaymentID;
+                        retObject = depositItem.ElectronicPaymentID;
                         break;
                     // Both stamp fields return the whole DateTimeStamp.
                     case "PDSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = depositItem.DateTimeStamp;
                         break;
                     case "PTSTAMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = depositItem.DateTimeStamp;
                         break;
                 }
             }

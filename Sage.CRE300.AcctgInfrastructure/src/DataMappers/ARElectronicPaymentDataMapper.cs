@@ -111,38 +111,38 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         {
             // A wrong object type makes this a no-op, including for the notes and links methods
             // below.
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
-            if (sales != null)
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
+            if (payment != null)
             {
                 // Unboxing casts need the exact stored type. Only EPDATE and EPTIME accept DBNull;
                 // a DBNull in any other non-string field throws InvalidCastException.
                 switch (fieldName)
                 {
                     case "EPID":
-                        sales.ElectronicPaymentID = (string)value;
+                        payment.ElectronicPaymentID = (string)value;
                         break;
                     case "EPLNKD":
-                        sales.Linked = (Boolean)value;
+                        payment.Linked = (Boolean)value;
                         break;
                     case "EPVOID":
-                        sales.Voided = (Boolean)value;
+                        payment.Voided = (Boolean)value;
                         break;
                     case "EPBANK":
-                        sales.BankAccount = (string)value;
+                        payment.BankAccount = (string)value;
                         break;
                     case "EPCUST":
-                        sales.Customer = (string)value;
+                        payment.Customer = (string)value;
                         break;
                     // Payment date may be absent, so DBNull becomes null instead of failing the
                     // cast to DateTime?.
                     case "EPDATE":
                         if (value.GetType() == typeof(System.DBNull))
                         {
-                            sales.PaymentDate = null;
+                            payment.PaymentDate = null;
                         }
                         else
                         {
-                            sales.PaymentDate = (Nullable<DateTime>)value;
+                            payment.PaymentDate = (Nullable<DateTime>)value;
                         }
                         break;
                     case "EPTIME":
@@ -150,115 +150,115 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
                         // PaymentDate the way the stamp fields are merged below.
                         if (value.GetType() == typeof(System.DBNull))
                         {
-                            sales.PaymentTime = null;
+                            payment.PaymentTime = null;
                         }
                         else
                         {
-                            sales.PaymentTime = (Nullable<DateTime>)value;
+                            payment.PaymentTime = (Nullable<DateTime>)value;
                         }
                         break;
                     case "EPMRID":
-                        sales.MerchantID = (string)value;
+                        payment.MerchantID = (string)value;
                         break;
                     case "EPMRKEY":
-                        sales.MerchantKey = (string)value;
+                        payment.MerchantKey = (string)value;
                         break;
                     case "EPAUTH":
-                        sales.AuthCode = (string)value;
+                        payment.AuthCode = (string)value;
                         break;
                     case "EPAVS":
-                        sales.AVSResult = (string)value;
+                        payment.AVSResult = (string)value;
                         break;
                     case "EPCVV":
-                        sales.CVVResult = (string)value;
+                        payment.CVVResult = (string)value;
                         break;
                     case "EPVAN":
-                        sales.VANReference = (string)value;
+                        payment.VANReference = (string)value;
                         break;
                     case "EPTRNID":
-                        sales.TransactionID = (string)value;
+                        payment.TransactionID = (string)value;
                         break;
                     case "EPACCLF":
-                        sales.AccountLastFour = (string)value;
+                        payment.AccountLastFour = (string)value;
                         break;
                     case "EPPDESC":
-                        sales.PaymentDescription = (string)value;
+                        payment.PaymentDescription = (string)value;
                         break;
                     case "EPPAMT":
-                        sales.Amount = (Double)value;
+                        payment.Amount = (Double)value;
                         break;
                     case "EPPTYPE":
-                        sales.PaymentTypeID = (string)value;
+                        payment.PaymentTypeID = (string)value;
                         break;
                     case "EPPTYPA":
-                        sales.PaymentType = (string)value;
+                        payment.PaymentType = (string)value;
                         break;
                     case "EPTXAMT":
-                        sales.TaxAmount = (Double)value;
+                        payment.TaxAmount = (Double)value;
                         break;
                     case "EPSHAMT":
-                        sales.ShippingAmount = (Double)value;
+                        payment.ShippingAmount = (Double)value;
                         break;
                     case "EPREF1":
-                        sales.Reference1 = (string)value;
+                        payment.Reference1 = (string)value;
                         break;
                     case "EPREF2":
-                        sales.Reference2 = (string)value;
+                        payment.Reference2 = (string)value;
                         break;
                     case "EPFNAME":
-                        sales.FirstName = (string)value;
+                        payment.FirstName = (string)value;
                         break;
                     case "EPMI":
-                        sales.MiddleInitial = (string)value;
+                        payment.MiddleInitial = (string)value;
                         break;
                     case "EPLNAME":
-                        sales.LastName = (string)value;
+                        payment.LastName = (string)value;
                         break;
                     case "EPNAME":
-                        sales.PayerName = (string)value;
+                        payment.PayerName = (string)value;
                         break;
                     case "EPADDR1":
-                        sales.Address1 = (string)value;
+                        payment.Address1 = (string)value;
                         break;
                     case "EPADDR2":
-                        sales.Address2 = (string)value;
+                        payment.Address2 = (string)value;
                         break;
                     case "EPCITY":
-                        sales.City = (string)value;
+                        payment.City = (string)value;
                         break;
                     case "EPSTATE":
-                        sales.State = (string)value;
+                        payment.State = (string)value;
                         break;
                     case "EPZIP":
-                        sales.Zip = (string)value;
+                        payment.Zip = (string)value;
                         break;
                     case "EPCNTRY":
-                        sales.Country = (string)value;
+                        payment.Country = (string)value;
                         break;
                     case "EPEMAIL":
-                        sales.EmailAddress = (string)value;
+                        payment.EmailAddress = (string)value;
                         break;
                     case "EPPHONE":
-                        sales.Telephone = (string)value;
+                        payment.Telephone = (string)value;
                         break;
                     case "EPFAX":
-                        sales.Fax = (string)value;
+                        payment.Fax = (string)value;
                         break;
                     case "EPOSTMP":
-                        sales.OperatorStamp = (string)value;
+                        payment.OperatorStamp = (string)value;
                         break;
                     // EPDSTMP sets only the date part of the shared DateTimeStamp and keeps its
                     // time. For example, 1/1 09:00:00 with a value of 2/2 gives 2/2 09:00:00.
                     case "EPDSTMP":
                         DateTime postDate = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
-                            sales.DateTimeStamp.Hour, sales.DateTimeStamp.Minute, sales.DateTimeStamp.Second);
+                        payment.DateTimeStamp = new DateTime(postDate.Year, postDate.Month, postDate.Day,
+                            payment.DateTimeStamp.Hour, payment.DateTimeStamp.Minute, payment.DateTimeStamp.Second);
                         break;
                     // EPTSTMP sets only the time part and keeps the date, so the two stamp fields
                     // may be applied in either order.
                     case "EPTSTMP":
                         DateTime stamp = (DateTime)value;
-                        sales.DateTimeStamp = new DateTime(sales.DateTimeStamp.Year, sales.DateTimeStamp.Month, sales.DateTimeStamp.Day,
+                        payment.DateTimeStamp = new DateTime(payment.DateTimeStamp.Year, payment.DateTimeStamp.Month, payment.DateTimeStamp.Day,
                             stamp.Hour, stamp.Minute, stamp.Second);
                         break;                    
                 }
@@ -273,129 +273,129 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         {
             object retObject = null;
 
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
-            if (sales != null)
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
+            if (payment != null)
             {
                 switch (fieldName)
                 {
                     case "EPID":
-                        retObject = sales.ElectronicPaymentID;
+                        retObject = payment.ElectronicPaymentID;
                         break;
                     case "EPLNKD":
-                        retObject = sales.Linked;
+                        retObject = payment.Linked;
                         break;
                     case "EPVOID":
-                        retObject = sales.Voided;
+                        retObject = payment.Voided;
                         break;
                     case "EPBANK":
-                        retObject = sales.BankAccount;
+                        retObject = payment.BankAccount;
                         break;
                     case "EPCUST":
-                        retObject = sales.Customer;
+                        retObject = payment.Customer;
                         break;
                     case "EPDATE":
-                        retObject = sales.PaymentDate;
+                        retObject = payment.PaymentDate;
                         break;
                     case "EPTIME":
 
-                        retObject = sales.PaymentTime;
+                        retObject = payment.PaymentTime;
                         break;
                     case "EPMRID":
-                        retObject = sales.MerchantID;
+                        retObject = payment.MerchantID;
                         break;
                     case "EPMRKEY":
-                        retObject = sales.MerchantKey;
+                        retObject = payment.MerchantKey;
                         break;
                     case "EPAUTH":
-                        retObject = sales.AuthCode;
+                        retObject = payment.AuthCode;
                         break;
                     case "EPAVS":
-                        retObject = sales.AVSResult;
+                        retObject = payment.AVSResult;
                         break;
                     case "EPCVV":
-                        retObject = sales.CVVResult;
+                        retObject = payment.CVVResult;
                         break;
                     case "EPVAN":
-                        retObject = sales.VANReference;
+                        retObject = payment.VANReference;
                         break;
                     case "EPTRNID":
-                        retObject = sales.TransactionID;
+                        retObject = payment.TransactionID;
                         break;
                     case "EPACCLF":
-                        retObject = sales.AccountLastFour;
+                        retObject = payment.AccountLastFour;
                         break;
                     case "EPPDESC":
-                        retObject = sales.PaymentDescription;
+                        retObject = payment.PaymentDescription;
                         break;
                     case "EPPAMT":
-                        retObject = sales.Amount;
+                        retObject = payment.Amount;
                         break;
                     case "EPPTYPE":
-                        retObject = sales.PaymentTypeID;
+                        retObject = payment.PaymentTypeID;
                         break;
                     case "EPPTYPA":
-                        retObject = sales.PaymentType;
+                        retObject = payment.PaymentType;
                         break;
                     case "EPTXAMT":
-                        retObject = sales.TaxAmount;
+                        retObject = payment.TaxAmount;
                         break;
                     case "EPSHAMT":
-                        retObject = sales.ShippingAmount;
+                        retObject = payment.ShippingAmount;
                         break;
                     case "EPREF1":
-                        retObject = sales.Reference1;
+                        retObject = payment.Reference1;
                         break;
                     case "EPREF2":
-                        retObject = sales.Reference2;
+                        retObject = payment.Reference2;
                         break;
                     case "EPFNAME":
-                        retObject = sales.FirstName;
+                        retObject = payment.FirstName;
                         break;
                     case "EPMI":
-                        retObject = sales.MiddleInitial;
+                        retObject = payment.MiddleInitial;
                         break;
                     case "EPLNAME":
-                        retObject = sales.LastName;
+                        retObject = payment.LastName;
                         break;
                     case "EPNAME":
-                        retObject = sales.PayerName;
+                        retObject = payment.PayerName;
                         break;
                     case "EPADDR1":
-                        retObject = sales.Address1;
+                        retObject = payment.Address1;
                         break;
                     case "EPADDR2":
-                        retObject = sales.Address2;
+                        retObject = payment.Address2;
                         break;
                     case "EPCITY":
-                        retObject = sales.City;
+                        retObject = payment.City;
                         break;
                     case "EPSTATE":
-                        retObject = sales.State;
+                        retObject = payment.State;
                         break;
                     case "EPZIP":
-                        retObject = sales.Zip;
+                        retObject = payment.Zip;
                         break;
                     case "EPCNTRY":
-                        retObject = sales.Country;
+                        retObject = payment.Country;
                         break;
                     case "EPEMAIL":
-                        retObject = sales.EmailAddress;
+                        retObject = payment.EmailAddress;
                         break;
                     case "EPPHONE":
-                        retObject = sales.Telephone;
+                        retObject = payment.Telephone;
                         break;
                     case "EPFAX":
-                        retObject = sales.Fax;
+                        retObject = payment.Fax;
                         break;
                     case "EPOSTMP":
-                        retObject = sales.OperatorStamp;
+                        retObject = payment.OperatorStamp;
                         break;
                     // Both stamp fields return the whole DateTimeStamp.
                     case "EPDSTMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = payment.DateTimeStamp;
                         break;
                     case "EPTSTMP":
-                        retObject = sales.DateTimeStamp;
+                        retObject = payment.DateTimeStamp;
                         break;
                 }
             }
@@ -408,12 +408,12 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         /// </summary>
         public System.Collections.ArrayList GetLinks(object dataObject)
         {
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
             System.Collections.ArrayList retObject = null;
 
-            if (sales != null)
+            if (payment != null)
             {
-                retObject = sales.Links;
+                retObject = payment.Links;
             }
 
             return retObject;
@@ -425,12 +425,12 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         /// </summary>
         public string GetNotes(object dataObject)
         {
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
             string retObject = string.Empty;
 
-            if (sales != null)
+            if (payment != null)
             {
-                retObject = sales.Notes;
+                retObject = payment.Notes;
             }
 
             return retObject;
@@ -441,19 +441,19 @@ namespace Sage.CRE300.AcctgInfrastructure.DataMappers
         /// </summary>
         public void SetLinks(object dataObject, System.Collections.ArrayList value)
         {
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
-            if (sales != null)
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
+            if (payment != null)
             {
-                sales.Links = value;
+                payment.Links = value;
             }
         }
 
         public void SetNotes(object dataObject, string value)
         {
-            ReceivableElectronicPayment sales = dataObject as ReceivableElectronicPayment;
-            if (sales != null)
+            ReceivableElectronicPayment payment = dataObject as ReceivableElectronicPayment;
+            if (payment != null)
             {
-                sales.Notes = value;
+                payment.Notes = value;
             }
         }
         // End of Generated from the ERD
