@@ -94,7 +94,7 @@ namespace Sage.Data.CRE.Payroll
         {
             // A null bridge is rejected before any work is done, so callers get a
             // StoredProcedureException instead of a NullReferenceException from the scan.
-            if ((object)dbconnection == null)
+            if (dbconnection == null)
             {
                 throw new StoredProcedureException("Bad Connection");
             }
@@ -148,7 +148,7 @@ namespace Sage.Data.CRE.Payroll
             // rely on.
             ds.Tables.Add(dt);
 
-            if ((object)dt != null)
+            if (dt != null)
             {
                 // Clearing the default view's sort leaves rows in the order the scan returned
                 // them. The sortparameters table is empty, so the scan applies no ordering either.
@@ -182,7 +182,7 @@ namespace Sage.Data.CRE.Payroll
             "INGE WHERE EFEMPID=@employeeID and EFFRGID=@fringeID")]
         public static System.Data.DataSet spEmployeeFringeCountForEmployeeAndFringeId(string __paramemployeeID, string __paramfringeID, IDataBridge dbconnection, out int recordsaffected)
         {
-            if ((object)dbconnection == null)
+            if (dbconnection == null)
             {
                 throw new StoredProcedureException("Bad Connection");
             }
@@ -213,7 +213,7 @@ namespace Sage.Data.CRE.Payroll
             // before that call.
             ds.Tables.Add(dt);
 
-            if ((object)dt != null)
+            if (dt != null)
             {
                 ds.Tables[0].DefaultView.Sort = "";
 
@@ -469,7 +469,7 @@ namespace Sage.Data.CRE.Payroll
             "B, E2EYSUB, E2SPSSN FROM PRM_MASTER_EMPLOYEE_STATE")]
         public static System.Data.DataSet spEmployeeStates(IDataBridge dbconnection, out int recordsaffected)
         {
-            if ((object)dbconnection == null)
+            if (dbconnection == null)
             {
                 throw new StoredProcedureException("Bad Connection");
             }
@@ -568,7 +568,7 @@ namespace Sage.Data.CRE.Payroll
                               );
             ds.Tables.Add(dt);
 
-            if ((object)dt != null)
+            if (dt != null)
             {
                 ds.Tables[0].DefaultView.Sort = "";
 

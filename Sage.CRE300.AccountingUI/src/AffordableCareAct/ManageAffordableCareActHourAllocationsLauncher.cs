@@ -58,8 +58,7 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct
             var window = new AffordableCareActHourAllocationsWindow(vm, endTaskNotifier);
             var interopHelper = new WindowInteropHelper(window);                        
             // The host process's main window becomes the owner, so this WPF window stays above it.
-            IntPtr owner = Process.GetCurrentProcess().MainWindowHandle;
-            interopHelper.Owner = owner;
+            interopHelper.Owner = Process.GetCurrentProcess().MainWindowHandle;
             window.Show();
                 
         }
@@ -117,8 +116,7 @@ namespace Sage.CRE300.AccountingUI.AffordableCareAct
 
             var window = new AffordableCareActHourAllocationDetailsWindow(detailsVm);
             var interopHelper = new WindowInteropHelper(window);
-            IntPtr owner = Process.GetCurrentProcess().MainWindowHandle;
-            interopHelper.Owner = owner;            
+            interopHelper.Owner = Process.GetCurrentProcess().MainWindowHandle;
             window.ShowDialog();            
         }
     }

@@ -23,7 +23,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         DataFolder _dataFolder;
 
         /// <summary>
-        /// Ctor for RepurositoryUnitOfWork.
+        /// Ctor for RepositoryUnitOfWork.
         /// </summary>
         /// <param name="dataFolder">the file path of the datafolder/link.xiolink</param>
         public RepositoryUnitOfWork(string dataFolder)

@@ -42,8 +42,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         {
             // A new lookup object is built on every call; it keeps no state, so nothing is cached
             // between calls.
-            _TempSPSFeeRepository temp = new _TempSPSFeeRepository();
-            return temp.Get(key);
+            return new _TempSPSFeeRepository().Get(key);
         }
 
         /// <summary>
@@ -84,8 +83,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         {
             _TempSPSFeeRepository t = new _TempSPSFeeRepository();
             // Always returns two items, the fees keyed "1" and "2", in that order.
-            var retVal = new List<SPSFee>() { t.Get("1"),t.Get("2") };
-            return retVal;
+            return new List<SPSFee>() { t.Get("1"),t.Get("2") };
         }
     }
 

@@ -41,8 +41,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
         {
             // A new lookup object is built on every call; it is stateless, so repeated calls
             // return new but equal objects.
-            _TempSPSPaymentTypeRepository temp = new _TempSPSPaymentTypeRepository();
-            return temp.Get(key);
+            return new _TempSPSPaymentTypeRepository().Get(key);
         }
 
         /// <summary>
@@ -84,8 +83,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Repositories
             _TempSPSPaymentTypeRepository t = new _TempSPSPaymentTypeRepository();
             // Always returns all four types in key order; the list holds no nulls because every
             // key listed here is known.
-            var retVal = new List<SPSPaymentType>(){t.Get("1"),t.Get("2"),t.Get("3"),t.Get("4")};
-            return retVal;
+            return new List<SPSPaymentType>(){t.Get("1"),t.Get("2"),t.Get("3"),t.Get("4")};
         }
     }
 

@@ -85,10 +85,10 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
             bool returnVal = false;
             // The lookup needs the generic IRepository Get; a repository that does not implement
             // it makes this method always return false.
-            var temp = _arCustomerFieldsForSPSRepository as AccountingCore.Interfaces.IRepository<ARCustomerFieldsForSPS, string>;
-            if (temp != null)
+            var repository = _arCustomerFieldsForSPSRepository as AccountingCore.Interfaces.IRepository<ARCustomerFieldsForSPS, string>;
+            if (repository != null)
             {
-                var customer = temp.Get(key);
+                var customer = repository.Get(key);
                 if (customer != null)
                 {
                     // The key is rewritten to the stored customer ID, so the caller gets the

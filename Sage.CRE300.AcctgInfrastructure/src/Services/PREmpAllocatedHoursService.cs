@@ -33,10 +33,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
         /// <returns></returns>
         public IEnumerable<PREmpAllocatedHours> GetAllAllocatedHours()
         {
-            // The cast is to the field's own declared type, so it cannot fail and the result
-            // matches a direct call.
-            var empAllocatedHours = (_prmEmpAllocatedHoursRepository as IPREmpAllocatedHoursRepository).GetAllAllocatedHours();
-            return empAllocatedHours;
+            return _prmEmpAllocatedHoursRepository.GetAllAllocatedHours();
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
         {
             // Per the parameter comment, "-1" asks the repository for every employee's dependents,
             // not a single employee's.
-            var empDependents = (_prmEmpDependentsRepository as IPREmpDependentsRepository).GetEmployeeDependents(employeeId);
-            return empDependents;
+            return _prmEmpDependentsRepository.GetEmployeeDependents(employeeId);
         }
 
         /// <summary>

@@ -38,8 +38,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
         {
             // The settings, year and terminated flag all go to the repository, which does the
             // filtering.
-            var employeess = (_prmEmployeeRepository).GetEmployees(defaultSettings, selectedYear, includeTerminated);
-            return employeess;
+            return _prmEmployeeRepository.GetEmployees(defaultSettings, selectedYear, includeTerminated);
         }
 
         /// <summary>

@@ -73,8 +73,7 @@ namespace Sage.CRE300.AcctgInfrastructure.Services
         public PRMasterSettings GetACADefaults()
         {
             // Returns the whole settings object; callers read the ACA defaults from it.
-            var settings = _prmSettingsRepository.GetSettings();
-            return settings;
+            return _prmSettingsRepository.GetSettings();
         }
     }
 }

@@ -11,23 +11,23 @@ namespace Sage.CRE300.AcctgInfrastructure.Interfaces.Service_Interfaces
         /// <summary>
         /// Records a payment from a processor response; an overload also takes the deposit item.
         /// </summary>
-        bool CreatePayment(IPaymentResponseReturned spsResponse, Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
-        bool CreatePayment(IPaymentResponseReturned spsResponse, Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity, ARDepositItem arDepositItem);
-        bool UpdatePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
-        bool CreatePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment repEntity);
-        void InitializeNewPayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment rep);
+        bool CreatePayment(IPaymentResponseReturned spsResponse, ReceivableElectronicPayment repEntity);
+        bool CreatePayment(IPaymentResponseReturned spsResponse, ReceivableElectronicPayment repEntity, ARDepositItem arDepositItem);
+        bool UpdatePayment(ReceivableElectronicPayment repEntity);
+        bool CreatePayment(ReceivableElectronicPayment repEntity);
+        void InitializeNewPayment(ReceivableElectronicPayment rep);
         /// <summary>
         /// Take limits how many records come back after the key.
         /// </summary>
-        IEnumerable<Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment> GetAllUnlinkedGTKey(string key, int take);
+        IEnumerable<ReceivableElectronicPayment> GetAllUnlinkedGTKey(string key, int take);
         /// <summary>
         /// Link and Unlink pair a payment with a deposit item by key.
         /// </summary>
         void LinkDepositItemAndPayment(string electronicPaymentID, ARDepositItemKey arDepositItem);
         void UnlinkDepositItem(ARDepositItemKey arDepositItem);
         bool RemovePayment(string key);
-        bool RemovePayment(Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment rep);
-        Sage.CRE300.AccountingCore.Entities.ReceivableElectronicPayment GetPayment(string key);
+        bool RemovePayment(ReceivableElectronicPayment rep);
+        ReceivableElectronicPayment GetPayment(string key);
         List<ARDepositItem> GetARDepositItemsForDeposit(ARDepositKey primaryKey);
     }
 }
