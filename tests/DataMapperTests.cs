@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using Sage.CRE300.AccountingCore.Entities;
+using Sage.CRE300.AccountingCore.Interfaces;
 using Sage.CRE300.AcctgInfrastructure.DataMappers;
 using Sage.Data.CRE;
 using Sage.Data.CRE.Provider;
@@ -73,7 +74,7 @@ namespace Tests
                     Assert.Equal(table.Rows[0][field], mapper.GetField(entity, field));
                 string first = mapper.GetFields().First();
                 mapper.SetField(entity, first, table.Rows[0][first]);
-                Assert.Equal(Sage.CRE300.AccountingCore.Interfaces.EditedState.Modified, ((Sage.CRE300.AccountingCore.Interfaces.IEntityBase)entity).EditedState);
+                Assert.Equal(EditedState.Modified, ((IEntityBase)entity).EditedState);
 
                 Assert.Equal(1, dataFolder.Delete(tableName, mapper, entity));
                 Assert.Empty(Read(dataFolder, tableName, mapper, entityType));
