@@ -109,7 +109,7 @@ namespace Tests
 
                 Assert.Equal(Stamp, item.DateTimeStamp);
                 Assert.Null(item.CustomerCashReceiptDate);
-                Assert.Equal(Sage.CRE300.AccountingCore.Interfaces.EditedState.Unchanged, item.EditedState);
+                Assert.Equal(EditedState.Unchanged, item.EditedState);
             }
         }
 
